@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class LevelComplete : MonoBehaviour {
+	public static int unlocklevel;
+}
