@@ -903,6 +903,7 @@ public class MenuPage : MonoBehaviour {
 	
 	private void hideAdFree () 
 	{
+		StartCoroutine(showAdFreeBTN(false));
   }
 	
 	/// <summary>

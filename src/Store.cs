@@ -13,7 +13,7 @@ public class Store : MonoBehaviour
 	int num;
 	
 		
-	void Start(){	
+	void OnEnable(){	
 		checkLevelStatus();
 
 			string key = "YOUR_GOOGLE_PLAY_LICENSE_KEY";
@@ -30,6 +30,7 @@ public class Store : MonoBehaviour
                                        "calvivia.stuntmania3d.unlockallbikes",
                                        "calvivia.stuntmania3d.unlockalllevels"
 						 };
+		GoogleIAB.queryInventory(skus);
 	}
 	
 
@@ -72,16 +73,16 @@ public class Store : MonoBehaviour
 
 	void MovementControl(Vector2 position){
 
-        if (GameObject.Find("Storerebuy1").guiTexture.GetScreenRect().Contains(position) && !onTimeclick && lockTex1.activeInHierarchy) {
+        if (lockTex1.activeInHierarchy && GameObject.Find("Storerebuy1").guiTexture.GetScreenRect().Contains(position) && !onTimeclick) {
 			GoogleIAB.purchaseProduct("calvivia.stuntmania3d.noads","payload that gets stored and returned");
 			print("unlockNoadsClicked");
         }
-        if (GameObject.Find("Storerebuy2").guiTexture.GetScreenRect().Contains(position) && !onTimeclick && lockTex2.activeInHierarchy) {
+        if (lockTex2.activeInHierarchy && GameObject.Find("Storerebuy2").guiTexture.GetScreenRect().Contains(position) && !onTimeclick) {
 			GoogleIAB.purchaseProduct("calvivia.stuntmania3d.unlockallbikes","payload that gets stored and returned");
 			print("unlockBikesClicked");
 			num=1;
         }
-        if (GameObject.Find("Storerebuy3").guiTexture.GetScreenRect().Contains(position) && !onTimeclick && lockTex3.activeInHierarchy) {
+        if (lockTex3.activeInHierarchy && GameObject.Find("Storerebuy3").guiTexture.GetScreenRect().Contains(position) && !onTimeclick) {
 			GoogleIAB.purchaseProduct("calvivia.stuntmania3d.unlockalllevels","payload that gets stored and returned");
 			print("unlockAllLevClicked");
         }
@@ -141,7 +142,7 @@ public class Store : MonoBehaviour
                 PlayerPrefs.SetString(GameEnums.Bike7UnLocked,"true");
                 PlayerPrefs.SetString(GameEnums.Bike8UnLocked,"true");
             }
-            if(item.productId == "calvivia.stuntmania3dpro.unlockalllevels"){
+            if(item.productId == "calvivia.stuntmania3d.unlockalllevels"){
 
                 PlayerPrefs.SetInt(GameEnums.TotalUnlockedLevs,15);
 
@@ -167,6 +168,7 @@ public class Store : MonoBehaviour
                                        "calvivia.stuntmania3d.unlockallbikes",
                                        "calvivia.stuntmania3d.unlockalllevels"
 		};
+		GoogleIAB.queryInventory(skus);
 
 	}
 

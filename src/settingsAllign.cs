@@ -132,6 +132,9 @@ public class settingsAllign : MonoBehaviour
 
     void MovementControl(Vector2 position){
 	if(resetbutton.GetScreenRect().Contains(position)){
+		camer.gamePause = false;
+		Time.timeScale = 1;
+		Application.LoadLevel(Application.loadedLevelName);
 		}
         if (homebtn.GetScreenRect().Contains(position))
         {

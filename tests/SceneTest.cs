@@ -16,9 +16,16 @@ public abstract class SceneTest : IDisposable
 
     protected SceneTest()
     {
+        NewScene();
+        PlayerPrefs.DeleteAll();
+        Console.SetOut(printed);
+    }
+
+    /// <summary>An empty scene, as a new run of the game starts.</summary>
+    protected static void NewScene()
+    {
         Host.Clear();
         Host.SetScreen(1280, 720);
-        PlayerPrefs.DeleteAll();
         AudioListener.volume = 1;
         BribeviaAdsManager.Instance.CloseMoreGames();
         mute.mute1 = false;
@@ -26,7 +33,6 @@ public abstract class SceneTest : IDisposable
         selectedBikeData.selectedbike = null;
         Loading.levelName = null;
         camer.gamePause = false;
-        Console.SetOut(printed);
     }
 
     protected string Output { get { return printed.ToString(); } }
