@@ -120,7 +120,7 @@ public static class MenuScene
     }
 
     /// <summary>A GUITexture at a viewport point, sized by its pixelInset alone (scale zero).</summary>
-    static GameObject Texture(string name, GameObject parent, float x, float y, float width, float height)
+    public static GameObject Texture(string name, GameObject parent, float x, float y, float width, float height)
     {
         GameObject go = new GameObject(name);
         if (parent != null) go.transform.parent = parent.transform;

@@ -14,11 +14,18 @@ public class LevelTests : SceneTest
 
     static GameObject Texture(string name, float x, float y)
     {
-        GameObject go = new GameObject(name);
-        go.transform.position = new Vector3(x, y, 0);
-        go.transform.localScale = Vector3.zero;
-        go.AddComponent<GUITexture>();
-        return go;
+        return MenuScene.Texture(name, null, x, y, 0, 0);
+    }
+
+    /// <summary>A tap on reset unpauses the game and reloads the open level.</summary>
+    void TapResetAndExpectTheLevelAgain(string level)
+    {
+        camer.gamePause = true;
+        Time.timeScale = 0;
+        MenuScene.Tap("reset");
+        Assert.Equal(level, loadedScene);
+        Assert.Equal(1, Time.timeScale);
+        Assert.False(camer.gamePause);
     }
 
     [Fact]
@@ -42,12 +49,7 @@ public class LevelTests : SceneTest
         Assert.True(BribeviaAdsManager.Instance.IsMoreGamesShowing);
         BribeviaAdsManager.Instance.CloseMoreGames();
 
-        camer.gamePause = true;
-        Time.timeScale = 0;
-        MenuScene.Tap("reset");
-        Assert.Equal("MR3DLevel-5", loadedScene);
-        Assert.Equal(1, Time.timeScale);
-        Assert.False(camer.gamePause);
+        TapResetAndExpectTheLevelAgain("MR3DLevel-5");
         Assert.False(TryAgainPop.showingTryAgain);
     }
 
@@ -83,12 +85,7 @@ public class LevelTests : SceneTest
         Host.sceneLoader = level => loadedScene = level;
         Application.loadedLevelName = "MR3DLevel-3";
         BuildSettings();
-        camer.gamePause = true;
-        Time.timeScale = 0;
-        MenuScene.Tap("reset");
-        Assert.Equal("MR3DLevel-3", loadedScene);
-        Assert.Equal(1, Time.timeScale);
-        Assert.False(camer.gamePause);
+        TapResetAndExpectTheLevelAgain("MR3DLevel-3");
     }
 
     [Fact]
@@ -114,7 +111,7 @@ public class LevelTests : SceneTest
     [Fact]
     public void TheBrakeIsOnWhileItsButtonIsPressed()
     {
-        Texture("brake", 0.8f, 0.2f).AddComponent<stop>().guiTexture.pixelInset = new Rect(-50, -50, 100, 100);
+        MenuScene.Texture("brake", null, 0.8f, 0.2f, 100, 100).AddComponent<stop>();
         Host.Press(new Vector2(0.8f * 1280, 0.2f * 720));
         Assert.True(bikemove.brake);
         Host.Release();

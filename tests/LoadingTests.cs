@@ -11,10 +11,8 @@ public class LoadingTests : SceneTest
         go.SetActive(false);
         BribeviaLoading loading = go.AddComponent<BribeviaLoading>();
         loading.loadingTxt = go.AddComponent<TextMesh>();
-        loading.plystore = new GameObject("plystore");
-        loading.plystore.AddComponent<GUITexture>();
-        loading.timuzlogo = new GameObject("timuzlogo");
-        loading.timuzlogo.AddComponent<GUITexture>();
+        loading.plystore = MenuScene.Texture("plystore", null, 0.5f, 0.3f, 256, 128);
+        loading.timuzlogo = MenuScene.Texture("timuzlogo", null, 0.5f, 0.6f, 256, 128);
         go.SetActive(true);
 
         Host.Frame();

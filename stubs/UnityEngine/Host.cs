@@ -25,7 +25,7 @@ namespace UnityEngine
         static readonly List<GameObject> pressed = new List<GameObject>();
 
         /// <summary>Seconds of one frame, before Time.timeScale.</summary>
-        public static float frameTime = 0.02f;
+        const float frameTime = 0.02f;
 
         /// <summary>Builds the scene that Application.LoadLevel asked for, once the old one is gone.</summary>
         public static Action<string> sceneLoader;

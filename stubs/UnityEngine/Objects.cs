@@ -42,8 +42,6 @@ namespace UnityEngine
             while (t.parent != null) t = t.parent;
             t.gameObject.keptOnLoad = true;
         }
-
-        public override string ToString() { return name; }
     }
 
     public sealed class GameObject : Object
@@ -136,8 +134,6 @@ namespace UnityEngine
         public ParticleEmitter particleEmitter { get { return owner.particleEmitter; } }
         public AudioSource audio { get { return owner.audio; } }
         public Renderer renderer { get { return owner.renderer; } }
-
-        public T GetComponent<T>() where T : Component { return owner.GetComponent<T>(); }
 
         /// <summary>The components on this object and on its active descendants.</summary>
         public T[] GetComponentsInChildren<T>() where T : Component

@@ -19,15 +19,13 @@ namespace UnityEngine
         public GameObject gameObject;
     }
 
-    public class Collider : Component { }
-
-    public class BoxCollider : Collider
+    public class BoxCollider : Component
     {
         public Vector3 center;
         public Vector3 size = Vector3.one;
     }
 
-    public class WheelCollider : Collider
+    public class WheelCollider : Component
     {
         public Vector3 center;
         public float radius = 0.5f;
