@@ -1282,9 +1282,9 @@ public class MenuPage : MonoBehaviour {
 		iTween.FadeTo(GameObject.Find("Storenoads").gameObject,iTween.Hash("alpha",0.5,"time",0.5,"delay",1.1,"easetype",iTween.EaseType.easeInOutBounce));
 		iTween.FadeTo(GameObject.Find("Storealllevels").gameObject,iTween.Hash("alpha",0.5,"time",0.5,"delay",1.3,"easetype",iTween.EaseType.easeInOutBounce));
 		iTween.FadeTo(GameObject.Find("Storeallbikes").gameObject,iTween.Hash("alpha",0.5,"time",0.5,"delay",1.1,"easetype",iTween.EaseType.easeInOutBounce));
-		iTween.FadeTo(GameObject.Find("Storerebuy1").gameObject,iTween.Hash("alpha",0.5,"time",0.5,"delay",1.3,"easetype",iTween.EaseType.easeInOutBounce));
-		iTween.FadeTo(GameObject.Find("Storerebuy2").gameObject,iTween.Hash("alpha",0.5,"time",0.5,"delay",1.5,"easetype",iTween.EaseType.easeInOutBounce));
-		iTween.FadeTo(GameObject.Find("Storerebuy3").gameObject,iTween.Hash("alpha",0.5,"time",0.5,"delay",1.3,"easetype",iTween.EaseType.easeInOutBounce));
+		if (GameObject.Find("Storerebuy1") != null) iTween.FadeTo(GameObject.Find("Storerebuy1").gameObject,iTween.Hash("alpha",0.5,"time",0.5,"delay",1.3,"easetype",iTween.EaseType.easeInOutBounce));
+		if (GameObject.Find("Storerebuy2") != null) iTween.FadeTo(GameObject.Find("Storerebuy2").gameObject,iTween.Hash("alpha",0.5,"time",0.5,"delay",1.5,"easetype",iTween.EaseType.easeInOutBounce));
+		if (GameObject.Find("Storerebuy3") != null) iTween.FadeTo(GameObject.Find("Storerebuy3").gameObject,iTween.Hash("alpha",0.5,"time",0.5,"delay",1.3,"easetype",iTween.EaseType.easeInOutBounce));
 	}
 	
 	/// <summary>
@@ -1299,9 +1299,9 @@ public class MenuPage : MonoBehaviour {
 		iTween.FadeTo(GameObject.Find("Storenoads").gameObject,iTween.Hash("alpha",0,"time",0.5,"delay",0,"easetype",iTween.EaseType.easeInOutBounce));
 		iTween.FadeTo(GameObject.Find("Storealllevels").gameObject,iTween.Hash("alpha",0,"time",0.5,"delay",0,"easetype",iTween.EaseType.easeInOutBounce));
 		iTween.FadeTo(GameObject.Find("Storeallbikes").gameObject,iTween.Hash("alpha",0,"time",0.5,"delay",0,"easetype",iTween.EaseType.easeInOutBounce));
-		iTween.FadeTo(GameObject.Find("Storerebuy1").gameObject,iTween.Hash("alpha",0,"time",0.5,"delay",0,"easetype",iTween.EaseType.easeInOutBounce));
-				iTween.FadeTo(GameObject.Find("Storerebuy2").gameObject,iTween.Hash("alpha",0,"time",0.5,"delay",0,"easetype",iTween.EaseType.easeInOutBounce));
-				iTween.FadeTo(GameObject.Find("Storerebuy3").gameObject,iTween.Hash("alpha",0,"time",0.5,"delay",0,"easetype",iTween.EaseType.easeInOutBounce));	
+		if (GameObject.Find("Storerebuy1") != null) iTween.FadeTo(GameObject.Find("Storerebuy1").gameObject,iTween.Hash("alpha",0,"time",0.5,"delay",0,"easetype",iTween.EaseType.easeInOutBounce));
+				if (GameObject.Find("Storerebuy2") != null) iTween.FadeTo(GameObject.Find("Storerebuy2").gameObject,iTween.Hash("alpha",0,"time",0.5,"delay",0,"easetype",iTween.EaseType.easeInOutBounce));
+				if (GameObject.Find("Storerebuy3") != null) iTween.FadeTo(GameObject.Find("Storerebuy3").gameObject,iTween.Hash("alpha",0,"time",0.5,"delay",0,"easetype",iTween.EaseType.easeInOutBounce));	
 		Invoke("storeouts",0.5f);
 	}
 	private void storeouts() {

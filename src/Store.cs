@@ -45,15 +45,15 @@ public class Store : MonoBehaviour
 
 	
 	void checkLevelStatus(){
-        lockTex1 = GameObject.Find("Storerebuy1");
+        if (lockTex1 == null) lockTex1 = GameObject.Find("Storerebuy1");
         if (PlayerPrefs.GetString ("NoAds") == "true" && lockTex1 != null) {
 			lockTex1.SetActive(false);	
 		}
-        lockTex2 = GameObject.Find("Storerebuy2");
+        if (lockTex2 == null) lockTex2 = GameObject.Find("Storerebuy2");
        if (isAllBikesUnlocked() && lockTex2 != null) {
            lockTex2.SetActive(false);	
        }
-        lockTex3 = GameObject.Find("Storerebuy3");
+        if (lockTex3 == null) lockTex3 = GameObject.Find("Storerebuy3");
         if (PlayerPrefs.GetInt(GameEnums.TotalUnlockedLevs) == 15 && lockTex3 != null) {
             lockTex3.SetActive(false);	
         }

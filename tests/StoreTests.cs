@@ -85,6 +85,29 @@ public class StoreTests : SceneTest
     }
 
     [Fact]
+    public void AnOwnedItemsHiddenButtonLeavesTheOtherButtonsAndTheReturnWorking()
+    {
+        PlayerPrefs.SetString("NoAds", "true");
+        MenuPage page = OpenStore();
+        Assert.Null(GameObject.Find("Storerebuy1"));
+        MenuScene.Tap("Storerebuy2");
+        Assert.Contains("purchaseProduct " + AllBikes, Output);
+        MenuScene.Tap("Storerebuy3");
+        Assert.Contains("purchaseProduct " + AllLevels, Output);
+
+        MenuScene.Tap("Storeretanbtn");
+        Assert.True(page.upgrade.activeSelf);
+        Host.Run(0.5f);
+        Assert.False(page.store.activeSelf);
+        Host.Run(2);
+        MenuScene.Tap("Ugstorebtn");
+        Host.Run(2.5f);
+        MenuScene.Tap("Storerebuy2");
+        Assert.Equal(2, Output.Split("purchaseProduct " + AllBikes).Length - 1);
+        Assert.DoesNotContain("Exception", Output);
+    }
+
+    [Fact]
     public void AllBikesAreUnlockedOnlyWhenEveryBikeKeyIsTrue()
     {
         foreach (string key in bikeKeys) PlayerPrefs.SetString(key, "true");
