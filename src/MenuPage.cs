@@ -1144,6 +1144,9 @@ public class MenuPage : MonoBehaviour {
 				iTween.FadeTo(GameObject.Find("Ugnextbtn").gameObject,iTween.Hash("alpha",0.5,"time",0.6,"delay",1.7,"easetype",iTween.EaseType.easeInOutBounce));
 			print(bikecount+"count");
 		}
+		// upgradeout faded the play button out. forbikeunloak styles bikecount + 1, so it is run one
+		// below the bike on show to bring back its play button and lock overlay.
+		if (bikecount > 1) { bikecount--; forbikeunloak(); bikecount++; }
 		iTween.ScaleFrom(GameObject.Find("Ugblk1").gameObject,iTween.Hash("x",100,"y",100,"time",0.9,"delay",0,"easetype",iTween.EaseType.easeOutBack));
 		iTween.ScaleFrom(GameObject.Find("Ugselect").gameObject,iTween.Hash("x",50,"y",50,"time",0.8,"delay",0,"easetype",iTween.EaseType.easeOutBack));
 			iTween.FadeTo(GameObject.Find("Ugblk1").gameObject,iTween.Hash("alpha",0.5,"time",0.5,"delay",0,"easetype",iTween.EaseType.easeOutExpo));

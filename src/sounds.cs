@@ -5,6 +5,8 @@ public class sounds : MonoBehaviour
     public AudioClip SoundClip;
     public static  AudioSource SoundSource;
 	void Awake() {
+		// The music outlives its scene, so a later load of that scene keeps the playing one.
+		if (SoundSource != null) { Destroy(gameObject); return; }
 		DontDestroyOnLoad(this.gameObject);
 		
 	}

@@ -106,6 +106,13 @@ public class LevelTests : SceneTest
         Host.Frame();
         Assert.Null(GameObject.Find("scenery"));
         Assert.Same(music, GameObject.Find("sounds"));
+
+        AudioSource playing = sounds.SoundSource;
+        GameObject again = new GameObject("sounds");
+        again.AddComponent<sounds>().SoundClip = clip;
+        Host.Frame();
+        Assert.Null(again.GetComponent<AudioSource>());
+        Assert.Same(playing, sounds.SoundSource);
     }
 
     [Fact]

@@ -182,6 +182,16 @@ public class MenuTests : SceneTest
         Host.Run(0.6f);
         Assert.False(page.store.activeSelf);
         Assert.True(page.upgrade.activeSelf);
+
+        PlayerPrefs.SetString(GameEnums.Bike2UnLocked, "true");
+        Host.Run(2);
+        MenuScene.Tap("Ugnextbtn");
+        Host.Run(1.1f);
+        MenuScene.Tap("Ugstorebtn");
+        Host.Run(2.5f);
+        MenuScene.Tap("Storeretanbtn");
+        Host.Run(2);
+        Assert.Equal(0.5f, GameObject.Find("Ugplaybtn").guiTexture.color.a);
     }
 
     [Fact]

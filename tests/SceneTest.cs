@@ -33,6 +33,7 @@ public abstract class SceneTest : IDisposable
         selectedBikeData.selectedbike = null;
         Loading.levelName = null;
         camer.gamePause = false;
+        sounds.SoundSource = null;
     }
 
     protected string Output { get { return printed.ToString(); } }
