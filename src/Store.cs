@@ -178,30 +178,30 @@ public class Store : MonoBehaviour
 
     public static bool isAllBikesUnlocked()
     {
-        bool uinlocked = true;
+        bool unlocked = true;
 
         if (PlayerPrefs.GetString(GameEnums.Bike2UnLocked) != "true")
-            uinlocked = false;
+            unlocked = false;
 
         if (PlayerPrefs.GetString(GameEnums.Bike3UnLocked) != "true")
-            uinlocked = false;
+            unlocked = false;
 
         if (PlayerPrefs.GetString(GameEnums.Bike4UnLocked) != "true")
-            uinlocked = false;
+            unlocked = false;
 
         if (PlayerPrefs.GetString(GameEnums.Bike5UnLocked) != "true")
-            uinlocked = false;
+            unlocked = false;
 
         if (PlayerPrefs.GetString(GameEnums.Bike6UnLocked) != "true")
-            uinlocked = false;
+            unlocked = false;
 
         if (PlayerPrefs.GetString(GameEnums.Bike7UnLocked) != "true")
-            uinlocked = false;
+            unlocked = false;
 
         if (PlayerPrefs.GetString(GameEnums.Bike8UnLocked) != "true")
-            uinlocked = false;
+            unlocked = false;
 
-        return uinlocked;
+        return unlocked;
 
     }
 
